@@ -5,11 +5,10 @@ namespace TradePlatformIntegration.Core.Common.Healpers {
         public static JsonSerializerSettings GetJsonSerializerSettings() {
             // Each call builds a new settings object, so callers can change theirs without
             // affecting others; timestamps are written as UTC with milliseconds.
-            var settings = new JsonSerializerSettings {
+            return new JsonSerializerSettings {
                 DateFormatString = "yyyy-MM-ddTHH:mm:ss.fffZ",
                 DateTimeZoneHandling = DateTimeZoneHandling.Utc
             };
-            return settings;
         }
     }
 }
